@@ -27,7 +27,7 @@ public class DeadzoneFilter : AbstractFilter {
 	}
 
 	public void AddDeadzone(string inputId, float threshold) {
-		AddDeadzone(inputId, threshold, threshold);
+		AddDeadzone(inputId, threshold, -threshold);
 	}
 
 	/// <summary>

@@ -1,0 +1,4 @@
+public abstract class AbstractMultiplayerSurvivalModeFactory
+{
+    public abstract SurvivalGameModeFactory Create();
+}

@@ -1,0 +1,4 @@
+public abstract class AbstractSinglePlayerGameMode : AbstractGameMode
+{
+    public SceneryFactory sceneryFactory;
+}

@@ -1,0 +1,10 @@
+public class CheckDLCCommand : AbstractCommand
+{
+    public CheckDLCCommand() : base(null, null) {}
+
+    public override void Execute()
+    {
+        // No DLC service in this code.
+        _CommandDone(CommandState.SUCCESS);
+    }
+}

@@ -1,0 +1,5 @@
+public enum CommandState
+{
+    NONE,
+    SUCCESS
+}

@@ -1,0 +1,5 @@
+public enum ComparisonType
+{
+    EQUAL,
+    LESS_THAN
+}

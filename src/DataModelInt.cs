@@ -1,0 +1,4 @@
+public class DataModelInt
+{
+    public int value;
+}

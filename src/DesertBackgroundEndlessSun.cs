@@ -1,0 +1,4 @@
+public class DesertBackgroundEndlessSun : AbstractBackground
+{
+    public DesertBackgroundEndlessSun(ZoomableCamera c) : base(c) {}
+}

@@ -1,0 +1,4 @@
+public class DesertDistortionBackground : AbstractBackground
+{
+    public DesertDistortionBackground(ZoomableCamera c) : base(c) {}
+}

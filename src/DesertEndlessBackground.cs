@@ -1,0 +1,4 @@
+public class DesertEndlessBackground : AbstractBackground
+{
+    public DesertEndlessBackground(ZoomableCamera c) : base(c) {}
+}

@@ -1,0 +1,4 @@
+public class DesertForeground : AbstractBackground
+{
+    public DesertForeground(ZoomableCamera c) : base(c) {}
+}

@@ -1,0 +1,4 @@
+public class DesertMultiplayerLaserBackground : AbstractBackground
+{
+    public DesertMultiplayerLaserBackground(ZoomableCamera c) : base(c) {}
+}

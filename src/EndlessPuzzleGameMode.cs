@@ -1,0 +1,4 @@
+public class EndlessPuzzleGameMode : AbstractSinglePlayerGameMode
+{
+    public int lives;
+}

@@ -1,0 +1,4 @@
+public class FinishLineBackground : AbstractBackground
+{
+    public FinishLineBackground(ZoomableCamera c) : base(c) {}
+}

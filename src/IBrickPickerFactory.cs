@@ -1,0 +1,6 @@
+public interface IBrickPickerFactory
+{
+    void Init();
+
+    IBrickPicker CreateBrickPicker();
+}

@@ -1,0 +1,4 @@
+public interface ICurseSpawnerFactory
+{
+    AbstractCurseSpawner CreateCurseSpawner(GameModel gameModel);
+}

@@ -1,0 +1,11 @@
+public class IvyBrickModifier : AbstractBrickModifier
+{
+    public IvyBrickModifier() : base(null)
+    {
+    }
+
+    public override AbstractBrickModifier Clone()
+    {
+        return new IvyBrickModifier();
+    }
+}

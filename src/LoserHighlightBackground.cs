@@ -1,0 +1,4 @@
+public class LoserHighlightBackground : AbstractBackground
+{
+    public LoserHighlightBackground(ZoomableCamera c) : base(c) {}
+}

@@ -1,0 +1,11 @@
+public class PetrifyBrickModifier : AbstractBrickModifier
+{
+    public PetrifyBrickModifier() : base(null)
+    {
+    }
+
+    public override AbstractBrickModifier Clone()
+    {
+        return new PetrifyBrickModifier();
+    }
+}

@@ -1,0 +1,4 @@
+public class RaceBackground : AbstractBackground
+{
+    public RaceBackground(ZoomableCamera c) : base(c) {}
+}

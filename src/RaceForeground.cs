@@ -1,0 +1,4 @@
+public class RaceForeground : AbstractBackground
+{
+    public RaceForeground(ZoomableCamera c) : base(c) {}
+}

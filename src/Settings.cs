@@ -1,0 +1,22 @@
+/// <summary>
+/// Game-wide values, set here.
+/// </summary>
+public class Settings
+{
+    public static GameSettings game = new GameSettings();
+    public static DebugSettings debug = new DebugSettings();
+
+    public class GameSettings
+    {
+        public float brickDropSpeedDefault = 2f;
+        public int maxHealth = 3;
+        public string saveSecret = "wb-tower-puzzle-save-key-0123456"; // 32 ASCII characters: an AES-256 key
+        public string saveCRCSecret = "wb-tower-puzzle-crc";
+        public float brickSpawnOffset = 4f;
+    }
+
+    public class DebugSettings
+    {
+        public bool enabled = false;
+    }
+}

@@ -1,0 +1,9 @@
+public class SpellSet
+{
+    public readonly SpellStruct[] spells;
+
+    public SpellSet(params SpellStruct[] spells)
+    {
+        this.spells = spells;
+    }
+}

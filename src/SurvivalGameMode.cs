@@ -1,0 +1,5 @@
+public class SurvivalGameMode : AbstractGameMode
+{
+    public int maxHealth;
+    public int bricks;
+}

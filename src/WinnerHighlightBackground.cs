@@ -1,0 +1,4 @@
+public class WinnerHighlightBackground : AbstractBackground
+{
+    public WinnerHighlightBackground(ZoomableCamera c) : base(c) {}
+}
