@@ -1,10 +1,12 @@
+using UnityEngine;
+
 public class InitFPSCapCommand : AbstractCommand
 {
     public InitFPSCapCommand() : base(null, null) {}
 
     public override void Execute()
     {
-        // No frame rate to cap: the stand-in has no Application.targetFrameRate; the host runs each frame.
+        Application.targetFrameRate = 60;
         _CommandDone(CommandState.SUCCESS);
     }
 }

@@ -10,8 +10,8 @@ public class Settings
     {
         public float brickDropSpeedDefault = 2f;
         public int maxHealth = 3;
-        public string saveSecret = "wb-tower-puzzle-save-key-0123456"; // 32 ASCII characters: an AES-256 key
-        public string saveCRCSecret = "wb-tower-puzzle-crc";
+        public string saveSecret = "tower-puzzle-save-key-0123456789"; // 32 ASCII characters: an AES-256 key
+        public string saveCRCSecret = "tower-puzzle-crc";
         public float brickSpawnOffset = 4f;
     }
 

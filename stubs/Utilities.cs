@@ -1,9 +1,14 @@
 // Stand-in for the Unity engine (UnityEngine): Time (a fixed 0.02 s frame), Debug (to the console),
-// Random (a System.Random) and Mathf.
+// Random (a System.Random), Mathf and Application (a frame rate cap that the host's loop does not wait on).
 using System;
 
 namespace UnityEngine
 {
+    public static class Application
+    {
+        public static int targetFrameRate = -1;
+    }
+
     public static class Time
     {
         public static float timeScale = 1f;
