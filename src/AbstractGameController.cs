@@ -46,9 +46,6 @@ public abstract class AbstractGameController
         _gameWorldContainer = new GameObject("GameWorld " + id);
         _brickContainer = new GameObject("Bricks");
         _brickContainer.transform.SetParent(_gameWorldContainer.transform);
-        UpdateHandler updateHandler = _gameWorldContainer.AddComponent<UpdateHandler>();
-        updateHandler.update += _Update;
-        updateHandler.fixedUpdate += _FixedUpdate;
 
         _tower = new Tower();
         _gameModel = new GameModel();
@@ -76,6 +73,11 @@ public abstract class AbstractGameController
             InjectionUtil.Inject(this, _brickPackBehaviour);
             _brickPackBehaviour.Start();
         }
+
+        // Hooked once the game is built, so that a game whose Init threw gets no frames.
+        UpdateHandler updateHandler = _gameWorldContainer.AddComponent<UpdateHandler>();
+        updateHandler.update += _Update;
+        updateHandler.fixedUpdate += _FixedUpdate;
 
         _StartState(0);
     }

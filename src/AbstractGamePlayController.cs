@@ -89,17 +89,20 @@ public abstract class AbstractGamePlayController : AbstractStateController
             return;
         }
 
-        _brick = new Brick(name);
-        _brick.x = (tower.floor.width - _brick.width) / 2;
-        _brick.y = tower.height + Settings.game.brickSpawnOffset;
+        // Kept in a local until its object exists, so that after a refused request the next spawn
+        // takes the next brick.
+        Brick brick = new Brick(name);
+        brick.x = (tower.floor.width - brick.width) / 2;
+        brick.y = tower.height + Settings.game.brickSpawnOffset;
         if (_aiBehavior != null)
         {
-            _aiBehavior.PositionBrick(_brick, tower);
+            _aiBehavior.PositionBrick(brick, tower);
         }
         if (worldObjectRequest != null)
         {
-            worldObjectRequest(_brick, name);
+            worldObjectRequest(brick, name);
         }
+        _brick = brick;
         _Move();
         if (spawnBrick != null)
         {

@@ -17,7 +17,8 @@ public class StateManager : Singleton<StateManager>
 
     public void ChangeState(string state)
     {
+        string scene = _scenes[state];
         currentState = state;
-        SceneManager.LoadScene(_scenes[state]);
+        SceneManager.LoadScene(scene);
     }
 }

@@ -22,6 +22,7 @@ namespace UnityEngine
         /// <summary>
         /// Start where due, FixedUpdate, Update, one OnGUI per queued keyboard event, then Time moves on
         /// by 0.02 s (scaled). Modifier keys and joystick buttons reach only Input.GetKeyDown/GetKeyUp.
+        /// A component's exception is logged, and the other components still get the message.
         /// </summary>
         public static void RunFrame()
         {
@@ -87,14 +88,22 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                if (!c._started)
+                try
                 {
-                    c._started = true;
-                    _Call(c, "Start");
+                    if (!c._started)
+                    {
+                        c._started = true;
+                        _Call(c, "Start");
+                    }
+                    if (message != null && _Live(c))
+                    {
+                        _Call(c, message);
+                    }
                 }
-                if (message != null && _Live(c))
+                catch (Exception e)
                 {
-                    _Call(c, message);
+                    // As the engine does: the exception is logged and the frame goes on.
+                    Debug.Log(e);
                 }
             }
         }

@@ -31,6 +31,8 @@ public class BootTests
         Assert.NotNull(Main.instance.GetComponent<InitMain>());
         Assert.Equal(Language.EN, LanguageManager.instance.currentLanguage);
         Assert.NotNull(GameModeManager.instance.GetGameModeFactory(WorldType.PUZZLE));
+        Assert.Throws<KeyNotFoundException>(() => StateManager.instance.ChangeState("NOT_A_STATE"));
+        Assert.Equal(StateName.START, StateManager.instance.currentState);
 
         // A second Init queues nothing, so the result handler does not run again.
         Main.STARTED = false;
