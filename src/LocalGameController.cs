@@ -2,8 +2,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// A game on this machine through INTRO, GAME, FINISH and BASK; customStateControllers replace the
-/// defaults by name, and GAME has none. A game type's mode gives the floor, bricks, drop speed and
-/// dropped check.
+/// defaults by name, and GAME has none. A game type's mode gives the floor, bricks, drop speed,
+/// dropped check and starting health.
 /// </summary>
 public class LocalGameController : AbstractGameController
 {
@@ -33,6 +33,15 @@ public class LocalGameController : AbstractGameController
             if (gameMode.brickDroppedCheckerFactory != null)
             {
                 brickDroppedChecker = gameMode.brickDroppedCheckerFactory.CreateBrickDroppedChecker();
+            }
+            DataModelInt health = _gameModel.GetDataModel<DataModelInt>("HEALTH");
+            if (gameMode is EndlessPuzzleGameMode puzzleMode)
+            {
+                health.value = puzzleMode.lives;
+            }
+            else if (gameMode is SurvivalGameMode survivalMode)
+            {
+                health.value = survivalMode.maxHealth;
             }
         }
 

@@ -1,6 +1,6 @@
 /// <summary>
 /// Gives the bricks in order, again from the first after the last; count bricks in all, or endless
-/// for -1.
+/// for -1, and none from an empty list.
 /// </summary>
 public class OrderedBrickPicker : IBrickPicker
 {
@@ -16,7 +16,7 @@ public class OrderedBrickPicker : IBrickPicker
 
     public string GetNextBrickName()
     {
-        if (_count == 0)
+        if (_count == 0 || _bricks.Length == 0)
         {
             return null;
         }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Draws bricks from a bag holding each brick once, in a seeded random order, refilled when empty;
-/// gives count bricks in all, or endless for -1.
+/// gives count bricks in all, or endless for -1, and none from an empty list.
 /// </summary>
 public class RandomBagBrickNamePicker : IBrickPicker
 {
@@ -20,7 +20,7 @@ public class RandomBagBrickNamePicker : IBrickPicker
 
     public string GetNextBrickName()
     {
-        if (_count == 0)
+        if (_count == 0 || _bricks.Length == 0)
         {
             return null;
         }

@@ -57,8 +57,8 @@ public class ResourceManager : Singleton<ResourceManager>
     }
 
     /// <summary>
-    /// Deactivates a pooled instance for reuse; an instance of a resource that is not pooled is
-    /// destroyed.
+    /// Deactivates a pooled instance for reuse, off its parent where its poolable asks; an instance
+    /// of a resource that is not pooled is destroyed.
     /// </summary>
     public void ReturnToPool(GameObject instance)
     {
@@ -69,6 +69,11 @@ public class ResourceManager : Singleton<ResourceManager>
         }
         else if (instance.activeSelf)
         {
+            AbstractPoolableBehaviour poolable = instance.GetComponent<AbstractPoolableBehaviour>();
+            if (poolable != null && poolable.removeFromParent)
+            {
+                instance.transform.SetParent(null);
+            }
             instance.SetActive(false);
             _pools[name].Add(instance);
         }

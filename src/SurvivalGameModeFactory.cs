@@ -7,6 +7,7 @@ public class SurvivalGameModeFactory : AbstractGameModeFactory
     {
         _maxHealth = maxHealth;
         _bricks = bricks;
+        worldId = WorldId.SURVIVAL;
     }
 
     protected override AbstractGameMode _CreateGameMode()

@@ -1,10 +1,12 @@
 // Stand-in for the Unity engine (UnityEngine): Resources (files under the output's Resources/ folder;
 // a .prefab is a text placeholder, one line per object: "<path> <ComponentType>...", "." the root),
-// TextAsset and PlayerPrefs (in memory).
+// TextAsset and PlayerPrefs (kept in memory, written on Save to PlayerPrefs.json beside the program's
+// output and read from there on first use).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 
 namespace UnityEngine
 {
@@ -73,14 +75,17 @@ namespace UnityEngine
 
     public static class PlayerPrefs
     {
-        private static readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+        private static readonly string _file = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.json");
+        private static Dictionary<string, string> _loaded;
+
+        private static Dictionary<string, string> _values => _loaded ??= File.Exists(_file)
+            ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(_file))
+            : new Dictionary<string, string>();
 
         public static string GetString(string key, string defaultValue = "") => _values.GetValueOrDefault(key, defaultValue);
         public static void SetString(string key, string value) => _values[key] = value;
         public static void DeleteKey(string key) => _values.Remove(key);
 
-        public static void Save()
-        {
-        }
+        public static void Save() => File.WriteAllText(_file, JsonSerializer.Serialize(_values));
     }
 }

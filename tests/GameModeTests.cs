@@ -41,7 +41,7 @@ public class GameModeTests
     {
         Host.Boot();
         var mode = (SurvivalGameMode)GameModeManager.instance.GetGameModeFactory(WorldType.SURVIVAL).CreateGameMode();
-        Assert.Equal((3, 66), (mode.maxHealth, mode.bricks));
+        Assert.Equal((3, 66, WorldId.SURVIVAL), (mode.maxHealth, mode.bricks, mode.worldId));
         var speed = new DataModelFloat();
         mode.dropSpeedControllerFactory.CreateDropSpeedController(speed, new DataModelFloat()).Update();
         Assert.Equal(4f, speed.value);

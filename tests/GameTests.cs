@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -103,6 +104,59 @@ public class GameTests
     }
 
     [Fact]
+    public void AGameThatThrows_LeavesLaterFramesAndOtherGamesRunning()
+    {
+        Host.Boot();
+        Assert.Throws<KeyNotFoundException>(() => new AutoBuildGameController("throw-test", new LowestLandingAIBehavior(), "TETRIS").Init());
+        var refused = Match.Start(new[] { "O", "Q", "T" });
+        var beside = Match.Start(new[] { "I" });
+        int finishes = 0;
+        bool besideFinished = false;
+        refused.gameFinished += () => finishes++;
+        beside.gameFinished += () => besideFinished = true;
+        TextWriter console = Console.Out;
+        var log = new StringWriter();
+        Console.SetOut(log);
+        try
+        {
+            Match.RunToEnd(refused);
+            Match.Frames(50);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+
+        // The one refused brick is logged and skipped; the half-built game gets no frames.
+        Assert.Contains("Resource not registered: Q", log.ToString());
+        Assert.DoesNotContain("NullReferenceException", log.ToString());
+        Assert.Equal(new[] { "O", "T" }, refused.tower.bricks.Select(brick => brick.resourceId));
+        Assert.Equal(1, finishes);
+        Assert.True(besideFinished);
+        UnityEngine.Object.Destroy(GameObject.Find("GameWorld throw-test"));
+        Match.Clear(refused);
+        Match.Clear(beside);
+    }
+
+    [Fact]
+    public void ModeGame_StartsAtTheModesHealthAndEndsWithoutBricks()
+    {
+        Host.Boot();
+        GameModeManager.instance.RegisterGameModeFactory("P5", new EndlessPuzzleGameModeFactory(5) { brickPickerFactory = new OrderedNamedBrickPickerFactory(new string[0]) });
+        GameModeManager.instance.RegisterGameModeFactory("S7", new SurvivalGameModeFactory(7, 1));
+        var puzzle = new AutoBuildGameController("p5-test", new LowestLandingAIBehavior(), "P5");
+        var survival = new LocalGameController("s7-test", "S7");
+        puzzle.Init();
+        survival.Init();
+        Assert.Equal(5, puzzle.gameModel.GetDataModel<DataModelInt>("HEALTH").value);
+        Assert.Equal(7, survival.gameModel.GetDataModel<DataModelInt>("HEALTH").value);
+        Match.RunToEnd(puzzle);
+        Assert.Empty(puzzle.tower.bricks);
+        Match.Clear(puzzle);
+        Match.Clear(survival);
+    }
+
+    [Fact]
     public void Tower_LandsOnTheHighestColumnAndDropsBricksOffTheFloor()
     {
         var tower = new Tower { floor = new Floor(null) { tops = new[] { 0, 2, 1, Floor.GAP } } };
@@ -152,6 +206,8 @@ public class GameTests
         Assert.Equal(Next(shared.CreateBrickPicker(), 14), Next(shared.CreateBrickPicker(), 14));
 
         Assert.Equal(new[] { "I", "O", "I", null }, Next(new OrderedNamedBrickPickerFactory(new[] { "I", "O" }, 3).CreateBrickPicker(), 4));
+        Assert.Null(new OrderedNamedBrickPickerFactory(new string[0]).CreateBrickPicker().GetNextBrickName());
+        Assert.Null(new RandomNamedBrickPickerFactory(new string[0]).CreateBrickPicker().GetNextBrickName());
 
         CompoundBrickPickerItem[] items =
         {

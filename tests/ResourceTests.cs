@@ -25,6 +25,23 @@ public class ResourceTests
         Assert.Equal(Vector3.zero, again.transform.localRotation.eulerAngles);
         UnityEngine.Object.Destroy(again);
 
+        // With removeFromParent a returned instance leaves its parent, so that reused under a new
+        // container it sits where a fresh one does.
+        var oldContainer = new GameObject("testC old");
+        var newContainer = new GameObject("testC new");
+        oldContainer.transform.position = new Vector3(5f, 5f);
+        newContainer.transform.position = new Vector3(9f, 1f);
+        GameObject used = resources.InstantiateByName("SNOW_0");
+        used.GetComponent<AbstractPoolableBehaviour>().removeFromParent = true;
+        used.transform.SetParent(oldContainer.transform, false);
+        resources.ReturnToPool(used);
+        Assert.Null(used.transform.parent);
+        Assert.Same(used, resources.InstantiateByName("SNOW_0"));
+        used.transform.SetParent(newContainer.transform, false);
+        Assert.Equal(new Vector3(9f, 1f), used.transform.position);
+        UnityEngine.Object.Destroy(oldContainer);
+        UnityEngine.Object.Destroy(newContainer);
+
         var e = Assert.Throws<Exception>(() => resources.InstantiateByName("NO_SUCH_RESOURCE_C"));
         Assert.Contains("NO_SUCH_RESOURCE_C", e.Message);
     }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
@@ -19,6 +21,9 @@ public class SaveDataTests
             Assert.Equal(42.0, loaded["score"]);
             Assert.Equal(new List<object> { "a", 2.0 }, loaded["bricks"]);
             Assert.Equal("other", ((Dictionary<string, object>)SaveDataUtil.LoadFromPlayerPrefs("testA.two"))["name"]);
+            // The save is written beside the program, where its next run reads it.
+            string file = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.json"));
+            Assert.Equal(PlayerPrefs.GetString("testA.onesave"), JsonSerializer.Deserialize<Dictionary<string, string>>(file)["testA.onesave"]);
         }
         finally
         {
