@@ -83,11 +83,15 @@ public class ChristmasBrickModifier : AbstractBrickModifier, INetworkBrickModifi
     }
 
     /// <summary>
-    /// This handler uses _edgeModifier without a null check, and it is null whenever _AddSnow
-    /// skipped the snow.
+    /// Does nothing when _AddSnow skipped the snow, as _edgeModifier is then null.
     /// </summary>
     private void _HandleBrickGraphicUpdated(Brick brick, string graphicResourceName)
     {
+        if (_edgeModifier == null)
+        {
+            return;
+        }
+
         bool christmasGraphicInUse = (graphicResourceName.IndexOf("_CHRISTMAS_PACK") != -1);
 
         if(christmasGraphicInUse)

@@ -169,10 +169,15 @@ public class EasterBrickModifier : AbstractBrickModifier, INetworkBrickModifier
     }
 
     /// <summary>
-    /// No null check: both modifiers are null when _AddGrass skipped.
+    /// Does nothing when _AddGrass skipped, as both modifiers are then null.
     /// </summary>
     private void _HandleBrickGraphicUpdated(Brick brick, string graphicResourceName)
     {
+        if (_edgeModifier == null)
+        {
+            return;
+        }
+
         bool springGraphicInUse = (graphicResourceName.IndexOf("_SPRING_PACK") != -1);
 
         if (springGraphicInUse)

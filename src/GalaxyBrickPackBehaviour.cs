@@ -35,6 +35,7 @@ public class GalaxyBrickPackBehaviour : BrickPackBehaviour
             _galaxy = ResourceManager.instance.InstantiateByName("BRICK_PACK_GALAXY");
 
             // Hide the background until we are done setting up:
+            Vector3 position = _galaxy.transform.position;
             _galaxy.transform.position = new Vector3(-1000f, 0f);
 
             _textureOffset = new Vector2();
@@ -54,6 +55,8 @@ public class GalaxyBrickPackBehaviour : BrickPackBehaviour
                 Star star = new Star(child.gameObject, false);
                 _stars.Add(star);
             }
+
+            _galaxy.transform.position = position;
         }
 	}
 

@@ -11,11 +11,23 @@ public class HologramBrickPackBehaviour : BrickPackBehaviour, IGamePlayControlle
 
     public HologramBrickPackBehaviour() {}
 
+    // implements 'BrickPackBehaviour' behaviour: -----------------------------
+
+    public override void Stop()
+    {
+        if (_gamePlayController != null)
+        {
+            _gamePlayController.spawnBrick -= _HandleBrickSpawned;
+        }
+    }
+
     // PUBLIC: ----------------------------------------------------------------
 
     public void SetGamePlayController(AbstractGamePlayController gamePlayController)
     {
         _gamePlayController = gamePlayController;
+        // Removed first, so a controller handed in twice still gives one modifier per brick.
+        _gamePlayController.spawnBrick -= _HandleBrickSpawned;
         _gamePlayController.spawnBrick += _HandleBrickSpawned;
     }
 

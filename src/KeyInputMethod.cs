@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Polls joystick buttons and modifier keys in Update and takes all other keys from OnGUI key
-/// events. A press is reported as 1 and a release as 0, under the KeyCode name and the controller
-/// id "KEYBOARD".
+/// events. A registered key's press is reported as 1 and its release as 0, under the KeyCode name
+/// and the controller id "KEYBOARD".
 /// </summary>
 public class KeyInputMethod : AbstractInputMethod {
 	
@@ -59,11 +59,12 @@ public class KeyInputMethod : AbstractInputMethod {
 
 	private void Update() {
 		// Walks every KeyCode from JoystickButton0 to Joystick4Button19. If a key goes down and up
-		// in the same frame, only the press is sent.
+		// in the same frame, the press is sent, then the release.
 		for (int i = (int)KeyCode.JoystickButton0; i <= (int)KeyCode.Joystick4Button19; i++) {
 			if (UnityEngine.Input.GetKeyDown((KeyCode)i)) {
 				_KeyDown((KeyCode)i);
-			} else if (UnityEngine.Input.GetKeyUp((KeyCode)i)) {
+			}
+			if (UnityEngine.Input.GetKeyUp((KeyCode)i)) {
 				_KeyUp((KeyCode)i);
 			}
 
@@ -79,7 +80,8 @@ public class KeyInputMethod : AbstractInputMethod {
 
 			if (UnityEngine.Input.GetKeyDown(keyCode)) {
 				_KeyDown(keyCode);
-			} else if (UnityEngine.Input.GetKeyUp(keyCode)) {
+			}
+			if (UnityEngine.Input.GetKeyUp(keyCode)) {
 				_KeyUp(keyCode);
 			}
 		}
@@ -101,10 +103,19 @@ public class KeyInputMethod : AbstractInputMethod {
 	}
 
 	private void _KeyDown(KeyCode keyCode) {
-		_OnInput(keyCode.ToString(), "KEYBOARD", 1.0f);
+		_Dispatch(keyCode, 1.0f);
 	}
 
 	private void _KeyUp(KeyCode keyCode) {
-		_OnInput(keyCode.ToString(), "KEYBOARD", 0.0f);
+		_Dispatch(keyCode, 0.0f);
+	}
+
+	private void _Dispatch(KeyCode keyCode, float value) {
+		// Only registered keys are sent; with dispatchOnlyOnChange a repeated value is dropped.
+		Key key;
+		if (_keys.TryGetValue(keyCode.ToString(), out key) && (!key.dispatchOnlyOnChange || key.oldValue != value)) {
+			key.oldValue = value;
+			_OnInput(keyCode.ToString(), "KEYBOARD", value);
+		}
 	}
 }

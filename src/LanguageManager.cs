@@ -224,6 +224,10 @@ public class LanguageManager : Singleton<LanguageManager> {
 		int startIndex = source.IndexOf(startBracket);
 		while (startIndex >= 0) {
 			int endIndex = source.IndexOf(endBracket, startIndex);
+			if (endIndex < 0) {
+				// An unclosed bracket is reversed with the rest of the text.
+				break;
+			}
 
 			string front = source.Substring(0, startIndex);
 			string back = source.Substring(endIndex + 1);

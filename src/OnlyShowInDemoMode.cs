@@ -8,7 +8,9 @@ public class OnlyShowInDemoMode : MonoBehaviour
 
 	void Awake()
 	{
-		Destroy (gameObject);
+		if (!Settings.game.demoMode) {
+			Destroy (gameObject);
+		}
 	}
 
 	#endregion

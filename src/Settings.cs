@@ -13,6 +13,7 @@ public class Settings
         public string saveSecret = "tower-puzzle-save-key-0123456789"; // 32 ASCII characters: an AES-256 key
         public string saveCRCSecret = "tower-puzzle-crc";
         public float brickSpawnOffset = 4f;
+        public bool demoMode = false;
     }
 
     public class DebugSettings

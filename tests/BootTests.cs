@@ -39,10 +39,16 @@ public class BootTests
         try { Main.instance.Init(); Assert.False(Main.STARTED); }
         finally { Main.STARTED = true; }
 
-        // With Main present the redirect removes itself; the demo-only object goes on Awake.
+        // With Main present the redirect removes itself; the demo-only object goes on Awake
+        // unless the game is in demo mode.
         GameObject demo = new GameObject("testA demo");
         demo.AddComponent<OnlyShowInDemoMode>();
         Assert.True(demo == null);
+        Settings.game.demoMode = true;
+        try { demo = new GameObject("testA demo"); demo.AddComponent<OnlyShowInDemoMode>(); }
+        finally { Settings.game.demoMode = false; }
+        Assert.False(demo == null);
+        UnityEngine.Object.Destroy(demo);
         GameObject redirect = new GameObject("testA redirect");
         redirect.AddComponent<MainRedirect>();
         string requested = null;

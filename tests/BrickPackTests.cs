@@ -68,6 +68,7 @@ public class BrickPackTests
     {
         var game = Match.Start(new[] { "O" }, "GALAXY_PACK");
         GameObject galaxy = GameObject.Find("Galaxy");
+        Assert.Equal(new Vector3(), galaxy.transform.position); // back in view once set up
         Material background = WBTools.FindChildByName(galaxy, "Background").GetComponent<Renderer>().material;
         Vector2 last = background.GetTextureOffset("_MainTex");
         int frames = 0, moved = 0;
@@ -99,11 +100,14 @@ public class BrickPackTests
         Assert.Equal(1, CountingModifier.applied);
         Match.Clear(game);
 
-        // A brick with an undo modifier gets no decoration containers.
+        // A brick with an undo modifier gets no decoration containers, and a new graphic is fine.
         Brick undone = NewBrick("T");
         undone.ApplyModifier(new UndoBrickModifier());
         undone.ApplyModifier(new ChristmasBrickModifier());
+        undone.ApplyModifier(new EasterBrickModifier());
         Assert.Empty(undone.gameObject.transform.Cast<Transform>());
+        undone.SetGraphic("T_CHRISTMAS_PACK");
+        undone.SetGraphic("T_SPRING_PACK");
         undone.Cleanup();
 
         // Cleanup kills the material animation.

@@ -49,8 +49,8 @@ public class InputTests
         keys.input -= Log;
         Object.Destroy(join.gameObject);
         log.Sort();
-        var expected = new[] { "JoystickButton0", "LeftArrow", "LeftShift", "RightArrow" }.SelectMany(k => new[] { k + "/KEYBOARD=0", k + "/KEYBOARD=1" });
-        Assert.Equal(expected, log); // and no LeftCommand
+        var expected = new[] { "LeftArrow", "RightArrow" }.SelectMany(k => new[] { k + "/KEYBOARD=0", k + "/KEYBOARD=1" });
+        Assert.Equal(expected, log); // only the registered keys
         Assert.Equal(new[] { -1f, 1f, 0f, 0f }, axis);
     }
 

@@ -48,12 +48,14 @@ public class LanguageTests
         Host.Boot();
         LanguageManager lang = LanguageManager.instance;
         string file = Path.Combine(AppContext.BaseDirectory, "Resources", "Language", "testa.xml");
-        File.WriteAllText(file, "<language><lookup><key>RTL</key><translation>ab [cd] {ef}\\n</translation></lookup></language>");
+        File.WriteAllText(file, "<language><lookup><key>RTL</key><translation>ab [cd] {ef}\\n</translation></lookup>" +
+            "<lookup><key>OPEN</key><translation>a [b</translation></lookup></language>");
         try
         {
             // Right to left: brackets keep their reading order; a literal \n becomes a newline.
             lang.LoadLanguage("testa", true);
             Assert.Equal("\n{ef} [cd] ba", lang.GetById("RTL"));
+            Assert.Equal("b[ a", lang.GetById("OPEN")); // an unclosed bracket is reversed with the rest
             Assert.False(lang.HasId("TITLE"));
 
             // No file: the default language, not reversed.
