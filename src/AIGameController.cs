@@ -31,7 +31,7 @@ public class AIGameController : AbstractGameController
 
         Vector3 floorWorldPosition = _gameWorldContainer.transform.TransformPoint(Vector3.zero);
         // The floor sits at the container's origin in world space, on the container's layer.
-        RequestWorldObject((WorldObject)floor, _floorFactory.resourceName, floorWorldPosition, _gameWorldContainer.layer, -2);
+        RequestWorldObject(floor, _floorFactory.resourceName, floorWorldPosition, _gameWorldContainer.layer, -2);
 
         _tower.floor = floor;
 

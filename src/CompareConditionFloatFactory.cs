@@ -30,7 +30,6 @@ public class CompareConditionFloatFactory : AbstractConditionFactory
         DataModelFloat dataModelFloatTarget = new DataModelFloat(false);
         dataModelFloatTarget.value = _targetValue;
 
-        AbstractCondition condition = new CompareConditionFloat(dataModelFloat, dataModelFloatTarget, _comparisionType, _valueDirection) as AbstractCondition;
-        return condition;
+        return new CompareConditionFloat(dataModelFloat, dataModelFloatTarget, _comparisionType, _valueDirection);
     }
 }

@@ -28,7 +28,6 @@ public class CompareConditionIntFactory : AbstractConditionFactory
             throw new System.Exception("GameModel does not contain DataModelInt with name: " + _dataModelName);
         }
 
-        AbstractCondition condition = new CompareConditionInt(dataModelInt, _targetValue, _comparisionType, _valueDirection) as AbstractCondition;
-        return condition;
+        return new CompareConditionInt(dataModelInt, _targetValue, _comparisionType, _valueDirection);
     }
 }

@@ -29,7 +29,6 @@ public class DifferenceCompareConditionFloatFactory : CompareConditionFloatFacto
         }
 
         // _targetValue comes from the base and holds the widened int target.
-        AbstractCondition condition = new DifferenceCompareConditionFloat(dataModelFloat, targetDataModelFloat, _targetValue, _comparisionType, _valueDirection) as AbstractCondition;
-        return condition;
+        return new DifferenceCompareConditionFloat(dataModelFloat, targetDataModelFloat, _targetValue, _comparisionType, _valueDirection);
     }
 }

@@ -46,10 +46,10 @@ public class DigitalFilter : AbstractFilter {
 				if (value > 0.0f) {
 					// A positive value gives 1 only while it holds or grows. Example: 0.5 then 0.7
 					// gives 1, then 0.6 gives 0.
-					filteredValue = (value >= oldValue) == true ? 1 : 0;
+					filteredValue = value >= oldValue ? 1 : 0;
 				} else if (value < 0.0f) {
 					// Zero always gives 0.
-					filteredValue = (value <= oldValue) == true ? -1 : 0;
+					filteredValue = value <= oldValue ? -1 : 0;
 				}
 
 				bool valueChanged = filteredValue != _previousFilteredValues[inputId];

@@ -13,7 +13,6 @@ public class IntervalCurseSpawnerFactory : ICurseSpawnerFactory {
 	}
 
 	public AbstractCurseSpawner CreateCurseSpawner(GameModel gameModel) {
-		AbstractCurseSpawner curseSpawner = new IntervalCurseSpawner(_interval, _spells, gameModel);
-		return curseSpawner;
+		return new IntervalCurseSpawner(_interval, _spells, gameModel);
 	}
 }

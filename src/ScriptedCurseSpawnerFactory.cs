@@ -12,7 +12,6 @@ public class ScriptedCurseSpawnerFactory : ICurseSpawnerFactory {
 	}
 
 	public AbstractCurseSpawner CreateCurseSpawner(GameModel gameModel) {
-		AbstractCurseSpawner curseSpawner = new ScriptedCurseSpawner(gameModel, _curseSpawnStructs, _reUseCurses);
-		return curseSpawner;
+		return new ScriptedCurseSpawner(gameModel, _curseSpawnStructs, _reUseCurses);
 	}
 }
