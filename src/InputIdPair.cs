@@ -14,12 +14,12 @@ public class InputIdPair {
 	/**
 	 * 	Constructor for the InputIdPair.
 	 *	@param horizontalInputIdIn	The id of the horizontal axis input.
-	 *	@param verticalInputIdBIn	The id of the vertical axis input.
+	 *	@param verticalInputIdIn	The id of the vertical axis input.
 	 */
-	public InputIdPair(string horizontalInputIdIn, string verticalInputIdBIn) {
+	public InputIdPair(string horizontalInputIdIn, string verticalInputIdIn) {
 		// Argument order matters: the first id is the horizontal axis, the second the vertical
 		// one.
 		horizontalInputId = horizontalInputIdIn;
-		verticalInputId = verticalInputIdBIn;
+		verticalInputId = verticalInputIdIn;
 	}
 }
