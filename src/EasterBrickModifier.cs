@@ -121,7 +121,7 @@ public class EasterBrickModifier : AbstractBrickModifier, INetworkBrickModifier
     {
         Sequence sequence = DOTween.Sequence().OnComplete(() => _HandleDecorationAnimationCompleted(decoration));
 
-        float randomDelay = _DECORATION_TWEEN_MIN_DELAY + UnityEngine.Random.Range(0f, _DECORATION_TWEEN_MAX_DELAY - _DECORATION_TWEEN_MIN_DELAY);
+        float randomDelay = UnityEngine.Random.Range(_DECORATION_TWEEN_MIN_DELAY, _DECORATION_TWEEN_MAX_DELAY);
 
         // randomDelay is used again below as the start of the second axis tween, so it must stay
         // equal to the prepended interval.

@@ -112,10 +112,11 @@ public class KeyInputMethod : AbstractInputMethod {
 
 	private void _Dispatch(KeyCode keyCode, float value) {
 		// Only registered keys are sent; with dispatchOnlyOnChange a repeated value is dropped.
+		string keyId = keyCode.ToString();
 		Key key;
-		if (_keys.TryGetValue(keyCode.ToString(), out key) && (!key.dispatchOnlyOnChange || key.oldValue != value)) {
+		if (_keys.TryGetValue(keyId, out key) && (!key.dispatchOnlyOnChange || key.oldValue != value)) {
 			key.oldValue = value;
-			_OnInput(keyCode.ToString(), "KEYBOARD", value);
+			_OnInput(keyId, "KEYBOARD", value);
 		}
 	}
 }
